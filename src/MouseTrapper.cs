@@ -76,6 +76,7 @@ namespace Mouse_Trapper
             
 
             InitializeComponent();
+            SystemEvents.SessionSwitch += new SessionSwitchEventHandler(GetMouseToPrimaryScreen);
         }
 
         void MouseButDown(object sender, MouseEventArgs e)
