@@ -130,6 +130,7 @@ namespace Mouse_Trapper.Tests
         {
             Start();
             Assert.True(OnScreen());
+            Assert.Equal(new Size(193, 356), form.BackgroundImage.Size);
             Assert.True(Field<System.Windows.Forms.Timer>("timer1").Enabled);
         }
 
