@@ -55,6 +55,9 @@ namespace Mouse_Trapper
         [DllImport("user32.dll", SetLastError = true)]
         static extern IntPtr OpenInputDesktop(UInt32 dwFlags, bool fInherit, UInt32 dwDesiredAccess);
 
+        [DllImport("user32.dll", SetLastError = true)]
+        static extern bool CloseDesktop(IntPtr hDesktop);
+
         public bool IsLockScreenOn()
         {
             // A zero handle means the input desktop could not be opened, and is taken as the lock
@@ -63,7 +66,10 @@ namespace Mouse_Trapper
             if (hDesktop == IntPtr.Zero)
                 return true;
             else
+            {
+                CloseDesktop(hDesktop);
                 return false;
+            }
         }
         
            

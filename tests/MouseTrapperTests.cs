@@ -175,6 +175,10 @@ namespace Mouse_Trapper.Tests
         {
             Cursor.Position = new Point(900, 100);
             Start();
+            // Each tick opens the input desktop; its handle must be closed again.
+            int handles = Directory.GetFileSystemEntries("/proc/self/fd").Length;
+            Thread.Sleep(1000);
+            Assert.InRange(Directory.GetFileSystemEntries("/proc/self/fd").Length, 0, handles + 10);
             Environment.SetEnvironmentVariable("INPUT_DESKTOP_LOCKED", "1");
             Wait();
             Assert.Equal(new Point(400, 300), Cursor.Position);
