@@ -98,7 +98,7 @@ namespace Mouse_Trapper
 
             }
 
-        void MouseButIp(object sender, MouseEventArgs e)
+        void MouseButUp(object sender, MouseEventArgs e)
             {
             Mousedown = false;
             }
@@ -139,7 +139,7 @@ namespace Mouse_Trapper
             SetupClip();
         }
         
-        void Form1_Load(object sender, EventArgs e)
+        void MouseTrapper_Load(object sender, EventArgs e)
         {
             SetupClip();
             
@@ -275,10 +275,7 @@ namespace Mouse_Trapper
 
         }
             
-        /// <summary>
-        /// Wired to the StartInTray box, and saves only that setting.
-        /// </summary>
-        void TrackMouseMileage_CheckedChanged(object sender, EventArgs e)
+        void StartInTray_CheckedChanged(object sender, EventArgs e)
         {
             settings.StartInTray = StartInTray.Checked;
             settings.Save();
@@ -459,7 +456,7 @@ namespace Mouse_Trapper
             this.toolTip1.SetToolTip(this.StartInTray, "If checked, I will keep track of the mileage of your mouse. I will reset this num" +
         "ber when I start up.");
             this.StartInTray.UseVisualStyleBackColor = false;
-            this.StartInTray.CheckedChanged += new System.EventHandler(this.TrackMouseMileage_CheckedChanged);
+            this.StartInTray.CheckedChanged += new System.EventHandler(this.StartInTray_CheckedChanged);
             // 
             // TrackNumOfCrossings
             // 
@@ -648,11 +645,11 @@ namespace Mouse_Trapper
             this.TransparencyKey = System.Drawing.Color.Purple;
             this.WindowState = System.Windows.Forms.FormWindowState.Minimized;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MouseTrapper_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.MouseTrapper_Load);
             this.Shown += new System.EventHandler(this.FirstShown);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MouseButDown);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MouseMoved);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.MouseButIp);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.MouseButUp);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.ResumeLayout(false);
