@@ -25,7 +25,7 @@ namespace Mouse_Trapper
         String PassportKeyVar;
         bool keycurrentlypressed;
         int NumberOfCrossing;
-        Rectangle OLDREG;
+        Rectangle PreviousClippingRectangle;
         bool ScreenLockHandled = false;
         System.Windows.Input.KeyConverter KeyConversion = new System.Windows.Input.KeyConverter();
 
@@ -235,7 +235,7 @@ namespace Mouse_Trapper
             settings.StartWithWindows = StartWithWindows.Checked;
             settings.Save();
 
-            IWshShortcut IWshShortcut_Class;
+            IWshShortcut Shortcut;
             WshShell wshshell = new WshShell();
             
 
@@ -248,9 +248,9 @@ namespace Mouse_Trapper
             {
                 try
                 {
-                    IWshShortcut_Class = (IWshShortcut)wshshell.CreateShortcut(ShortcutLocationString);
-                    IWshShortcut_Class.TargetPath = Application.ExecutablePath; 
-                    IWshShortcut_Class.Save(); // saves the shortcut
+                    Shortcut = (IWshShortcut)wshshell.CreateShortcut(ShortcutLocationString);
+                    Shortcut.TargetPath = Application.ExecutablePath; 
+                    Shortcut.Save(); // saves the shortcut
                 }
                 catch (Exception exc)
                 {
@@ -331,7 +331,7 @@ namespace Mouse_Trapper
             {
                 // ClippingRectangle cannot change while the key is held, so this stays the screen
                 // the pointer left.
-                OLDREG = ClippingRectangle;
+                PreviousClippingRectangle = ClippingRectangle;
                 keycurrentlypressed = true;
                 timer1.Stop();
                 
@@ -344,7 +344,7 @@ namespace Mouse_Trapper
                 keycurrentlypressed = false;
                 SetupClip();
                 // Counts only a release on a different screen.
-                if(TrackNumOfCrossings.Checked == true && (ClippingRectangle != OLDREG))
+                if(TrackNumOfCrossings.Checked == true && (ClippingRectangle != PreviousClippingRectangle))
                 {
                     NumberOfCrossing++;
                     StartupCountText.Text = NumberOfCrossing.ToString();
