@@ -116,11 +116,9 @@ namespace Mouse_Trapper
 
         void SetupClip()
         {
-            Screen[] AllScreens = new Screen[Screen.AllScreens.Count()]; ;
-            AllScreens = Screen.AllScreens;
+            Screen[] AllScreens = Screen.AllScreens;
 
-            CurrentScreen CurrentScreenObj = new CurrentScreen();
-            int CurrentScreenNumber = CurrentScreenObj.CurrentScreenOfPointer(System.Windows.Forms.Cursor.Position, AllScreens);
+            int CurrentScreenNumber = new CurrentScreen().CurrentScreenOfPointer(System.Windows.Forms.Cursor.Position, AllScreens);
 
             // This restart is what first starts timer1 and resumes it after the crossing key is
             // released.
@@ -337,7 +335,7 @@ namespace Mouse_Trapper
                 
                 // An empty rectangle lifts the clip. timer1 is stopped so it cannot re-apply the
                 // clip while the key is held.
-                System.Windows.Forms.Cursor.Clip = new Rectangle(0, 0, 0, 0);
+                System.Windows.Forms.Cursor.Clip = Rectangle.Empty;
             }
             if (System.Windows.Input.Keyboard.IsKeyUp((System.Windows.Input.Key)KeyConversion.ConvertFromString(PassportKeyVar)) == true && keycurrentlypressed == true)
             {
