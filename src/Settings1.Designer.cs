@@ -8,7 +8,7 @@ namespace Mouse_Trapper
 	[GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "10.0.0.0")]
 	internal sealed class Settings1 : ApplicationSettingsBase
 	{
-		private static Settings1 defaultInstance = (Settings1)global::System.Configuration.ApplicationSettingsBase.Synchronized((global::System.Configuration.SettingsBase)new Mouse_Trapper.Settings1());
+		private static Settings1 defaultInstance = (Settings1)global::System.Configuration.ApplicationSettingsBase.Synchronized(new Mouse_Trapper.Settings1());
 
 		public static Settings1 Default => defaultInstance;
 

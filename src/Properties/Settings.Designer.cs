@@ -9,7 +9,7 @@ namespace Mouse_Trapper.Properties
 	[GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "10.0.0.0")]
 	internal sealed class Settings : ApplicationSettingsBase
 	{
-		private static Settings defaultInstance = (Settings)global::System.Configuration.ApplicationSettingsBase.Synchronized((global::System.Configuration.SettingsBase)new Mouse_Trapper.Properties.Settings());
+		private static Settings defaultInstance = (Settings)global::System.Configuration.ApplicationSettingsBase.Synchronized(new Mouse_Trapper.Properties.Settings());
 
 		public static Settings Default => defaultInstance;
 	}
